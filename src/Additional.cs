@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Fish subclass that adds no members.
+/// </summary>
+public class Additional : Fish
+{
+}

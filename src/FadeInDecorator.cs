@@ -1,0 +1,9 @@
+using UnityEngine;
+public class FadeInDecorator : Decorator {
+    /// <summary>
+    /// Serialized float, set per instance in the inspector.
+    /// </summary>
+    public float delay;
+    protected override void Job(MenuController mc) {
+    }
+}

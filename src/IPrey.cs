@@ -1,0 +1,7 @@
+/// <summary>
+/// Prey reacts to a specific predator through Scarry.
+/// </summary>
+public interface IPrey : IDamageable, IWatcher
+{
+  void Scarry (IPredator predator);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+public class LocalizationDecorator : Decorator {
+    protected override void Job(MenuController mc) {
+    }
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+/// <summary>
+/// Базовый класс для представлений контроллера 
+/// </summary> 
+public abstract class UIJoystickView : UIElement
+{
+    /// <summary>
+    /// Every concrete controller view must implement ResetLocation.
+    /// </summary>
+    public abstract void ResetLocation();
+}
