@@ -20,6 +20,9 @@ public class ADManager : MonoBehaviour
 
         protected abstract void Show(bool show);
 
+        public abstract Vector2 position { set; }
+        public abstract Vector2 size { set; }
+
         public bool show
         {
             set

@@ -9,6 +9,11 @@ using System.Collections.Generic;
 public abstract class CheckBehavior<T> : IBehavior where T : IGameObject
 {
     protected GetAroundObjects getArounfObjects;
+    /// <summary>
+    /// The object chosen by the last Job, and the transform of the one looking around.
+    /// </summary>
+    public UnityEngine.Transform target;
+    public UnityEngine.Transform transform;
     public event Action<T> Saw;
 
     public delegate IList<T> GetAroundObjects();

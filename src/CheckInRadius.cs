@@ -3,6 +3,10 @@ using UnityEngine;
 
 public class CheckInRadius<T> : CheckBehavior<T> where T : IGameObject
 {
+  public CheckInRadius (GetAroundObjects getArounfObjects) : base (getArounfObjects)
+  {
+  }
+
   public override void Job ()
   {
     // Cleared first so the nearest child is chosen anew; with no children target stays null.

@@ -306,7 +306,7 @@ public partial class Connector : MonoBehaviour
         _current.StartCoroutine("NetworkWait");
 
         // Syncronize new level number for client
-        GetComponent<NetworkView>().RPC("SyncDestinationLevel", RPCMode.Others, Level.Instance.Level);
+        GetComponent<NetworkView>().RPC("SyncDestinationLevel", RPCMode.Others, Level.loadLevel);
         SetupDisconnectionTimer();
     }
 

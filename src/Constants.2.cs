@@ -5,6 +5,18 @@ using UnityEngine;
 public partial class Constants : MonoBehaviour
 {
   /// <summary>
+  /// The kept instance, set in Awake; null before it and after it is destroyed.
+  /// </summary>
+  public static Constants instance { get { return constants; } }
+
+  /// <summary>
+  /// Fish bucks a location costs to unlock, set in the inspector.
+  /// </summary>
+  [SerializeField]
+  private int defaultLevelUnlockCostValue;
+  public int defaultLevelUnlockCost { get { return defaultLevelUnlockCostValue; } }
+
+  /// <summary>
   /// Pairs a screen proportion with a position, serializable for the inspector.
   /// </summary>
   [Serializable]

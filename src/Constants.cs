@@ -5,7 +5,7 @@ using UnityEngine;
 /// Scene-wide settings holder: PlayerPrefs key names, inspector defaults and per-build lookup
 /// tables. Only the first instance survives Awake.
 /// </summary>
-public class Constants : MonoBehaviour
+public partial class Constants : MonoBehaviour
 {
     /// <summary>
     /// Separators for packing saved values. Readers split on the first character only, so these

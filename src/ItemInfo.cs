@@ -18,6 +18,24 @@ public class ItemInfo : UIElement
     //type of item in store
     public string itemName;
 
+    /// <summary>
+    /// Reads the item's state saved under Constants.ITEMS + itemName; false when none is saved.
+    /// </summary>
+    bool ReadState()
+    {
+        string key = Constants.ITEMS + itemName;
+        if (!PlayerPrefs.HasKey(key))
+            return false;
+        item.state = PlayerPrefs.GetInt(key);
+        return true;
+    }
+
+    void SaveState()
+    {
+        PlayerPrefs.SetInt(Constants.ITEMS + itemName, item.state);
+        PlayerPrefs.Save();
+    }
+
     ///Updates states in case wearing, showing and hiding objects
     public bool isBought
     {

@@ -19,6 +19,22 @@ public abstract class MenuController : MonoBehaviour {
     public Decorator postDecorator;
     public MenuController delegateController;
     /// <summary>
+    /// Raised with the screen that show turns on or off.
+    /// </summary>
+    public static event System.Action<MenuController> shouldBeShown;
+    public static event System.Action<MenuController> shouldBeHidden;
+    /// <summary>
+    /// Shows or hides the screen, then tells the listeners of shouldBeShown or shouldBeHidden.
+    /// </summary>
+    public bool show {
+        set {
+            gameObject.SetActive(value);
+            System.Action<MenuController> handler = value ? shouldBeShown : shouldBeHidden;
+            if (handler != null)
+                handler(this);
+        }
+    }
+    /// <summary>
     /// Every concrete screen must override both of these methods.
     /// </summary>
     protected abstract void RegisterButtons();

@@ -53,13 +53,15 @@ public class MoveDecorator : Decorator
         // Unsubscribes itself first, so the show and hide handlers are attached only once for each
         // Job call.
         driver.MoveStoped -= DelegateControl;
-        mcCurrent.shouldBeShown += RegisterMove;
-        mcCurrent.shouldBeHidden += UnregisterMove;
+        MenuController.shouldBeShown += RegisterMove;
+        MenuController.shouldBeHidden += UnregisterMove;
     }
 
     //goes to the next node in path
-    void RegisterMove(GODriver driver)
+    void RegisterMove(MenuController mc)
     {
+        if (mc != mcCurrent)
+            return;
         // Showing moves the element to the last node of the current path.
         goDrimer.MoveToPoint(goDrimer.node.pathNode[goDrimer.node.pathNode.Length - 1].GetComponent<ElementPath>(),
                              delay);
@@ -67,12 +69,19 @@ public class MoveDecorator : Decorator
     }
 
     //goes to the first node in path
-    void UnregisterMove(GODriver driver)
+    void UnregisterMove(MenuController mc)
     {
+        if (mc != mcCurrent)
+            return;
         // Hiding moves the element back to the first node of the current path.
         goDrimer.MoveToPoint(goDrimer.node.pathNode[0].GetComponent<ElementPath>(),
                              delay);
         UpdateParticle();
+    }
+
+    //particle systems of the current MC follow the move
+    void UpdateParticle()
+    {
     }
 
     //menu controller and the path it passes

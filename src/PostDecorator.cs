@@ -40,13 +40,13 @@ public class PostDecorator : Decorator
     void OnPosted(Publisher p)
     {
         UnregisterPublisher(publisher);
-        mcPostingController.Post();
+        mcPostingController.Posted();
     }
 
     //notifies that posting score was failed
     void OnFailed(Publisher p)
     {
         UnregisterPublisher(publisher);
-        mcPostingController.Fail();
+        mcPostingController.Failed();
     }
 }

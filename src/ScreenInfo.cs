@@ -74,6 +74,11 @@ public class ScreenInfo : MonoBehaviour
         inited = true;
     }
 
+    public static Proportion GetCurrentProportion()
+    {
+        return screenInfo.proportion;
+    }
+
     public void SetTextures()
     {
     }

@@ -29,6 +29,44 @@ public class Statistic : MonoBehaviour
     string separator = Constants.seporator;
     string valueSeparator = Constants.subSeporator;
 
+    /// <summary>
+    /// Key part under which a published result is marked.
+    /// </summary>
+    public const string PUBLISHED = "Published";
+
+    public Level.Type currentLevel;
+    /// <summary>
+    /// Time of the current run; SynchronizeDecorator starts it at infinity.
+    /// </summary>
+    public float shipTime;
+    /// <summary>
+    /// Indexed by Level.Type; zero means the location is not owned.
+    /// </summary>
+    public int[] levelAccess = new int[(int)Level.Type.Dino + 1];
+    public bool jumpUpdate;
+    public int startSessions;
+    /// <summary>
+    /// Device tilt at the start of the session, taken as the rest position.
+    /// </summary>
+    public Vector3 defaultAccelerometer;
+
+    public static Statistic Instance { get { return statistic; } }
+
+    /// <summary>
+    /// True when the level being started is the first location, the Lagoon.
+    /// </summary>
+    public bool IsStartingFirstLevel { get { return currentLevel == Level.Type.Lagoon; } }
+
+    private void Awake()
+    {
+        statistic = this;
+    }
+
+    public void AddStartSession()
+    {
+        ++startSessions;
+    }
+
     private void OnDestroy()
     {
         statistic = null;

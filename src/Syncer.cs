@@ -135,7 +135,7 @@ public class Syncer : MonoBehaviour
                             .RunTaskQueue();
                     }
                     else
-                        OnPlayerDeath(); // Single Player
+                        PlayerDeath(); // Single Player
                     break;
                 }
         case 2:
@@ -161,7 +161,7 @@ public class Syncer : MonoBehaviour
         }
     }
     
-    void OnPlayerDeath()
+    void PlayerDeath()
     {
         gameObject.GetComponent<PlayerController>().Death();
     }

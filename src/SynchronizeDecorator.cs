@@ -67,6 +67,11 @@ public class SynchronizeDecorator : Decorator
         publisher.onFailed -= OnFailed;
     }
 
+	//Leaderboard takes the next result
+    void Construct(Statistic.Result result)
+    {
+    }
+
 	//Global leaderboard updated and then leaderboard with next data
     void OnPosted(Publisher p)
     {

@@ -5,5 +5,8 @@ public class Tags
     /// </summary>
     public static readonly string Gate = null;
     public static readonly string Zone;
+    public static readonly string Gear = "Gear";
+    public static readonly string NetworkPlayer = "NetworkPlayer";
+    public static readonly string Player = "Player";
 
 }

@@ -8,7 +8,11 @@ public abstract class TextProcessor: MonoBehaviour
     public TextProcessor textProcessor;
 
     /// <summary>
-    /// Subclasses return the processed text for the given view.
+    /// Subclasses return the processed text for the given view; by default the text goes on to
+    /// the next processor of the chain.
     /// </summary>
-    protected abstract string Run(UITextView uitv, string text);
+    protected virtual string Run(UITextView uitv, string text)
+    {
+        return textProcessor != null ? textProcessor.Run(uitv, text) : text;
+    }
 }

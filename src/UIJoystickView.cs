@@ -9,4 +9,6 @@ public abstract class UIJoystickView : UIElement
     /// Every concrete controller view must implement ResetLocation.
     /// </summary>
     public abstract void ResetLocation();
+    public abstract void UpdateLocation(Vector3 point);
+    public abstract void UpdateStickLocation(Vector3 vector);
 }

@@ -4,6 +4,7 @@ using UnityEngine;
 [Serializable]
 public class Wearable
 {
+    public string name;
     public GameObject model;
     public Texture2D texture;
 

@@ -1,0 +1,11 @@
+/// <summary>
+/// The languages of the game.
+/// </summary>
+public class Language
+{
+    public enum Type
+    {
+        english,
+        portuguese
+    }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Publishes the player's results to the leaderboards.
+/// </summary>
+public class LeaderboardPublisher : Publisher
+{
+}

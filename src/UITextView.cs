@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// A view that shows text.
+/// </summary>
+public class UITextView : UIView
+{
+}
