@@ -15,7 +15,6 @@ Host.Scene("MenuScene", () =>
 });
 
 Host.Start("MenuScene");
-new Timer(0.5f).tickEvent += t => Debug.Log("A half-second timer fired at " + Time.time.ToString("0.00") + " s");
 Host.Step(50);
 
 Debug.Log("Scene " + Application.loadedLevelName + " after " + Time.frameCount + " frames: build "

@@ -1,5 +1,6 @@
 /// <summary>
-/// GetRatioByType gives the share of the view that a screen proportion leaves over.
+/// GetRatioByType gives the share of the view that a screen proportion leaves over. No
+/// proportion's share is known yet, so each gives 0, the whole view.
 /// </summary>
 public static class ProportionExtension
 {

@@ -4,7 +4,8 @@ using UnityEngine;
 
 /// <summary>
 /// Runs queued actions in order. Add queues one and returns the controller, so calls chain;
-/// RunTaskQueue runs the queue and then tells TaskQueueEnded.
+/// RunTaskQueue runs the queue and then tells TaskQueueEnded. The queue holds actions, not
+/// objective tasks, so TaskQueueEnded is given none.
 /// </summary>
 public class TaskController : MonoBehaviour
 {
