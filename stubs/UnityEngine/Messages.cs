@@ -26,7 +26,7 @@ namespace UnityEngine
 
         internal static MethodInfo Find(object target, string name)
         {
-            for (Type t = target.GetType(); t.Assembly != typeof(Object).Assembly; t = t.BaseType)
+            for (Type t = target.GetType(); t != null && t.Assembly != typeof(Object).Assembly; t = t.BaseType)
                 foreach (MethodInfo m in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                     if (m.Name == name)
                         return m;
