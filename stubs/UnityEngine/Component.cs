@@ -102,7 +102,6 @@ namespace UnityEngine
         }
 
         public Transform root { get { return parentTransform == null ? this : parentTransform.root; } }
-        public int childCount { get { return children.Count; } }
 
         /// <summary>Finds a descendant by a path of child names such as "a/b/c".</summary>
         public Transform FindChild(string path)

@@ -20,7 +20,6 @@ namespace UnityEngine
         readonly Dictionary<string, Vector4> vectors = new Dictionary<string, Vector4>();
         public Texture mainTexture { get; set; }
         public void SetVector(string propertyName, Vector4 vector) { vectors[propertyName] = vector; }
-        public Vector4 GetVector(string propertyName) { Vector4 v; vectors.TryGetValue(propertyName, out v); return v; }
     }
 
     public class Texture : Object { }
@@ -41,7 +40,6 @@ namespace UnityEngine
         public bool isPlaying { get; private set; }
         public void Play() { isPlaying = true; }
         public void Pause() { isPlaying = false; }
-        public void Stop() { isPlaying = false; }
     }
 
     public class Camera : Behaviour
