@@ -6,6 +6,9 @@ using UnityEngine;
 public abstract class Decorator : MonoBehaviour {
     public Decorator decorator;
     public void Run(MenuController mc) {
+        Job(mc);
+        if (decorator != null)
+            decorator.Run(mc);
     }
     protected abstract void Job(MenuController mc);
 }

@@ -10,9 +10,10 @@ public abstract class Leaderboard : CreatableSingleton
 
     public static List<Leaderboard> Instance = new List<Leaderboard>();
 
-    private void Awake()
+    protected override void Awake()
     {
         Instance.Add(this);
+        base.Awake();
     }
 
     public abstract void Post(Statistic.Result result);

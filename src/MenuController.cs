@@ -24,11 +24,22 @@ public abstract class MenuController : MonoBehaviour {
     public static event System.Action<MenuController> shouldBeShown;
     public static event System.Action<MenuController> shouldBeHidden;
     /// <summary>
-    /// Shows or hides the screen, then tells the listeners of shouldBeShown or shouldBeHidden.
+    /// Shows the screen, runs the preDecorator chain and registers the buttons, or hides it,
+    /// unregisters them and runs the postDecorator chain; then tells the listeners of
+    /// shouldBeShown or shouldBeHidden.
     /// </summary>
     public bool show {
         set {
             gameObject.SetActive(value);
+            if (value) {
+                if (preDecorator != null)
+                    preDecorator.Run(this);
+                RegisterButtons();
+            } else {
+                UnRegisterButtons();
+                if (postDecorator != null)
+                    postDecorator.Run(this);
+            }
             System.Action<MenuController> handler = value ? shouldBeShown : shouldBeHidden;
             if (handler != null)
                 handler(this);
