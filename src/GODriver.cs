@@ -29,6 +29,17 @@ public class GODriver : MonoBehaviour
         Assert.Check(target != null);
     }
 
+    //follows the scene clock from the start until destroyed
+    void Start()
+    {
+        Timer.TickTimerEvent += OnTimerTick;
+    }
+
+    void OnDestroy()
+    {
+        Timer.TickTimerEvent -= OnTimerTick;
+    }
+
     //set first path position
     public void MoveToPointImmediately(ElementPath path)
     {

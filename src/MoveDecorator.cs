@@ -82,6 +82,9 @@ public class MoveDecorator : Decorator
     //particle systems of the current MC follow the move
     void UpdateParticle()
     {
+        // The screen may already be hidden, so its inactive children are looked at too.
+        foreach (ParticleSystem ps in mcCurrent.GetComponentsInChildren<ParticleSystem>(true))
+            ps.Play();
     }
 
     //menu controller and the path it passes

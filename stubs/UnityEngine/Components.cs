@@ -1,6 +1,6 @@
 // Stand-in for the engine's built-in components and assets that the scripts touch: Renderer with
-// its materials, Material, Texture, TextMesh, AudioSource, Camera and Animation. They keep the
-// values set on them; nothing is drawn or played. Not Unity's code.
+// its materials, Material, Texture, TextMesh, AudioSource, ParticleSystem, Camera and Animation.
+// They keep the values set on them; nothing is drawn or played. Not Unity's code.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -40,6 +40,12 @@ namespace UnityEngine
         public bool isPlaying { get; private set; }
         public void Play() { isPlaying = true; }
         public void Pause() { isPlaying = false; }
+    }
+
+    public class ParticleSystem : Component
+    {
+        public bool isPlaying { get; private set; }
+        public void Play() { isPlaying = true; }
     }
 
     public class Camera : Behaviour

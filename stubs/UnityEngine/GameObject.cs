@@ -61,11 +61,11 @@ namespace UnityEngine
             return found.Length > 0 ? found[0] : default(T);
         }
 
-        /// <summary>This object's and its active descendants' components of type T.</summary>
-        public T[] GetComponentsInChildren<T>()
+        /// <summary>This object's and its active descendants' components of type T, or all descendants' with includeInactive.</summary>
+        public T[] GetComponentsInChildren<T>(bool includeInactive = false)
         {
             var found = new List<T>();
-            foreach (GameObject go in Hierarchy())
+            foreach (GameObject go in Hierarchy(includeInactive))
                 foreach (Component c in go.components)
                     if (c is T) found.Add((T)(object)c);
             return found.ToArray();
@@ -101,15 +101,15 @@ namespace UnityEngine
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
         }
 
-        /// <summary>This object and its active descendants, parents first.</summary>
-        List<GameObject> Hierarchy()
+        /// <summary>This object and its active (or, with includeInactive, all) descendants, parents first.</summary>
+        List<GameObject> Hierarchy(bool includeInactive = false)
         {
             var found = new List<GameObject>();
-            if (activeInHierarchy)
+            if (includeInactive || activeInHierarchy)
             {
                 found.Add(this);
                 foreach (Transform child in transform)
-                    found.AddRange(child.gameObject.Hierarchy());
+                    found.AddRange(child.gameObject.Hierarchy(includeInactive));
             }
             return found;
         }
