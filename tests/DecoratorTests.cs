@@ -1,0 +1,137 @@
+using System;
+using UnityEngine;
+
+namespace GameTests;
+
+using Xunit;
+
+public class DecoratorTests
+{
+    [Fact]
+    public void ShowRunsThePreChainInOrderAndHideRunsThePostChain()
+    {
+        Host.Reset();
+        Statistic statistic = null;
+        AudioSource background = null;
+        AudioClip laser = new AudioClip();
+        GameObject disabled = null, tip = null;
+        HUDController screen = null;
+        Host.Scene("Level", () =>
+        {
+            statistic = new GameObject("Statistic").AddComponent<Statistic>();
+            statistic.currentLevel = Level.Type.Lagoon;
+            statistic.shipTime = 42.7f;
+            SoundManager sound = new GameObject("Sound").AddComponent<SoundManager>();
+            sound.clips = new[] { laser };
+            sound.background = background = sound.gameObject.AddComponent<AudioSource>();
+            background.Play();
+            disabled = new GameObject("DisabledGameData");
+            disabled.AddComponent<DisabledGameData>();
+            new GameObject("GameData").AddComponent<GameData>().transform.parent = disabled.transform;
+            tip = new GameObject("Tip");
+            screen = new GameObject("Screen").AddComponent<HUDController>();
+            ShowIfBought ifBought = screen.gameObject.AddComponent<ShowIfBought>();
+            ifBought.scene = Level.Type.DeepWater;
+            ifBought.root = tip;
+            SoundDecorator soundDecorator = screen.gameObject.AddComponent<SoundDecorator>();
+            soundDecorator.clip = SoundManager.Clip.laser;
+            soundDecorator.useLoop = true;
+            screen.preDecorator = ifBought;
+            ifBought.decorator = screen.gameObject.AddComponent<SaveDataDecorator>();
+            ifBought.decorator.decorator = soundDecorator;
+            screen.postDecorator = screen.gameObject.AddComponent<ShowDecorator>();
+            screen.postDecorator.decorator = screen.gameObject.AddComponent<SaveDataDecorator>();
+        });
+        Host.Start("Level");
+        int shown = 0, hidden = 0;
+        Action<MenuController> onShown = mc => shown++, onHidden = mc => hidden++;
+        MenuController.shouldBeShown += onShown;
+        MenuController.shouldBeHidden += onHidden;
+        try
+        {
+            screen.show = true;
+            Assert.False(tip.activeSelf);
+            Assert.Equal(42, PlayerPrefs.GetInt("LevelDataLagoonBestTime"));
+            AudioSource effect = disabled.GetComponent<AudioSource>();
+            Assert.True(effect.clip == laser && effect.loop && effect.isPlaying);
+            Assert.False(background.isPlaying);
+            Assert.Equal(1, shown);
+
+            statistic.shipTime = 9f;
+            screen.show = false;
+            Assert.False(screen.gameObject.activeSelf);
+            Assert.Equal(9, PlayerPrefs.GetInt("LevelDataLagoonBestTime"));
+            Assert.Equal(1, hidden);
+
+            tip.SetActive(true);
+            statistic.levelAccess[(int)Level.Type.DeepWater] = 1;
+            screen.show = true;
+            Assert.True(tip.activeSelf);
+        }
+        finally
+        {
+            MenuController.shouldBeShown -= onShown;
+            MenuController.shouldBeHidden -= onHidden;
+        }
+    }
+
+    [Fact]
+    public void MoveDecoratorMovesTheElementOnlyWhenItsScreenShowsOrHides()
+    {
+        Host.Reset();
+        ElementPath a = null, b = null, c = null;
+        GODriver driver = null;
+        HUDController screen = null;
+        ChoosingController other = null;
+        Host.Scene("Level", () =>
+        {
+            new GameObject("Timer").AddComponent<ClockTimer>();
+            a = new GameObject("A").AddComponent<ElementPath>();
+            a.transform.position = new Vector3(5, 0, 0);
+            b = new GameObject("B").AddComponent<ElementPath>();
+            c = new GameObject("C").AddComponent<ElementPath>();
+            a.pathNode = new[] { b.gameObject, c.gameObject };
+            b.pathNode = c.pathNode = new[] { a.gameObject };
+            GameObject element = new GameObject("Element");
+            driver = element.AddComponent<GODriver>();
+            driver.move = element.AddComponent<LinearInterp>();
+            driver.rot = element.AddComponent<LinearInterp>();
+            driver.target = element.transform;
+            other = new GameObject("Other").AddComponent<ChoosingController>();
+            screen = new GameObject("Screen").AddComponent<HUDController>();
+            PreMoveDecorator preMove = screen.gameObject.AddComponent<PreMoveDecorator>();
+            preMove.ePath = a;
+            preMove.goDriver = driver;
+            MoveDecorator move = screen.gameObject.AddComponent<MoveDecorator>();
+            move.delay = -1;
+            move.goDrimer = driver;
+            move.pathes = new[] { new MoveDecorator.Data { mc = screen, ePath = a } };
+            preMove.decorator = move;
+            screen.preDecorator = preMove;
+        });
+        Host.Start("Level");
+        int stops = 0;
+        driver.MoveStoped += d => stops++;
+
+        screen.show = true;
+        Assert.Same(a, driver.node);
+        object to = typeof(IMoveInterp).GetField("to", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(driver.move);
+        Assert.Equal(new Vector3(5, 0, 0), (Vector3)to);
+        Host.Step(3);
+        Assert.True(stops > 0);
+
+        ParticleSystem bubbles = new GameObject("Bubbles").AddComponent<ParticleSystem>();
+        bubbles.transform.parent = screen.transform;
+        screen.show = false;
+        Assert.Same(b, driver.node);
+        Assert.True(bubbles.isPlaying);
+        ParticleSystem foam = new GameObject("Foam").AddComponent<ParticleSystem>();
+        foam.transform.parent = screen.transform;
+        screen.show = true;
+        Assert.Same(c, driver.node);
+        Assert.True(foam.isPlaying);
+        other.show = true;
+        other.show = false;
+        Assert.Same(c, driver.node);
+    }
+}
