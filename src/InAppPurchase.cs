@@ -15,9 +15,13 @@ public abstract class InAppPurchase : CreatableSingleton
 
     protected void NotifySuccess(string item)
     {
+        if (OnSuccess != null)
+            OnSuccess(this, item);
     }
 
     protected void NotifyFailed(string item)
     {
+        if (OnFailed != null)
+            OnFailed(this, item);
     }
 }

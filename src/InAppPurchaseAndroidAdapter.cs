@@ -8,14 +8,23 @@ public class InAppPurchaseAndroidAdapter : InAppPurchase
 
     void OnDestroy()
     {
+        inAppPurchase.onSuccessPurchase -= OnSuccessPurchase;
+        inAppPurchase.onFailedOperation -= OnFailedOperation;
+        inAppPurchase.onRestoreFailed -= OnRestoreFailed;
+        inAppPurchase = null;
     }
 
     protected override void OnCreate()
     {
+        Register(new InAppPurchaseAndroid());
     }
 
     void Register(InAppPurchaseAndroid iap)
     {
+        inAppPurchase = iap;
+        inAppPurchase.onSuccessPurchase += OnSuccessPurchase;
+        inAppPurchase.onFailedOperation += OnFailedOperation;
+        inAppPurchase.onRestoreFailed += OnRestoreFailed;
     }
 
     /// <summary>
@@ -23,24 +32,31 @@ public class InAppPurchaseAndroidAdapter : InAppPurchase
     /// </summary>
     public void Restore()
     {
+        inAppPurchase.Restore();
     }
 
     public override void Purchase(string item)
     {
+        iapName = item;
+        inAppPurchase.Purchase(item);
     }
 
     void OnSuccessPurchase(InAppPurchaseAndroid iap, string itemName)
     {
+        NotifySuccess(itemName);
     }
 
     void OnFailedOperation(InAppPurchaseAndroid iap, string itemName, InAppPurchaseAndroid.ResponseCode response)
     {
+        NotifyFailed(itemName);
     }
 
     /// <summary>
-    /// A restore failure carries no item name, only the response code.
+    /// A restore failure carries no item name, only the response code: it is reported under the
+    /// item being purchased, if any.
     /// </summary>
     void OnRestoreFailed(InAppPurchaseAndroid iap, InAppPurchaseAndroid.ResponseCode response)
     {
+        NotifyFailed(iapName);
     }
 }
