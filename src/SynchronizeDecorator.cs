@@ -70,6 +70,7 @@ public class SynchronizeDecorator : Decorator
 	//Leaderboard takes the next result
     void Construct(Statistic.Result result)
     {
+        leaderboard.Post(result);
     }
 
 	//Global leaderboard updated and then leaderboard with next data
