@@ -31,9 +31,18 @@ public class PostingController : MenuController {
     private void OnButtonsCliced(UIButton b) {
     }
     public void Posted() {
+        uitvText.text = success;
+        uivWait.show = false;
+        uivOk.show = true;
     }
     public void Failed() {
+        uitvText.text = fail;
+        uivWait.show = false;
+        uivOk.show = true;
     }
     public void Wait() {
+        uitvText.text = wait;
+        uivWait.show = true;
+        uivOk.show = false;
     }
 }
