@@ -27,6 +27,7 @@ public class SynchronizeDecorator : Decorator
             PlayerPrefs.DeleteKey(Leaderboard.PUBLISHED_KEY + fish.type);
         }
         PlayerPrefs.DeleteKey(Storage._title + Leaderboard.PUBLISHED_KEY);
+        PlayerPrefs.DeleteKey(leaderboard.name + Leaderboard.PUBLISHED_KEY);
         PlayerPrefs.DeleteKey(Statistic.PUBLISHED + PlayerProgress.currentLevelDataKey + Statistic.Instance.currentLevel);
         // Positive infinity is used as the "no time yet" value, so any real time counts as better.
         Statistic.Instance.shipTime = float.PositiveInfinity;

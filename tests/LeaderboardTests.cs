@@ -77,4 +77,35 @@ public class LeaderboardTests
         Assert.Equal(4, board.results["Dino"].count);
         Assert.Equal(7.25f, board.results["Dino"].weight);
     }
+
+    [Fact]
+    public void SynchronizeDecoratorClearsThePublishedMarkAndTheGlobalBoardPostsAgain()
+    {
+        Host.Reset();
+        Leaderboard.Instance.Clear();
+        PlayerPrefs.SetInt("global" + Leaderboard.PUBLISHED_KEY, 1);
+        Statistic statistic = null;
+        Publisher publisher = null;
+        HUDController screen = null;
+        Host.Scene("Level", () =>
+        {
+            statistic = new GameObject("Statistic").AddComponent<Statistic>();
+            statistic.count = 3;
+            statistic.currentLevel = Level.Type.Lagoon;
+            LocalLeaderboard board = new GameObject("global").AddComponent<LocalLeaderboard>();
+            screen = new GameObject("Leaderboards").AddComponent<HUDController>();
+            publisher = screen.gameObject.AddComponent<Publisher>();
+            SynchronizeDecorator sync = screen.gameObject.AddComponent<SynchronizeDecorator>();
+            Host.Set(sync, "leaderboard", board);
+            Host.Set(sync, "publisher", publisher);
+            screen.preDecorator = sync;
+        });
+        Host.Start("Level");
+        Assert.False(publisher.IsPublished("global"));
+        Assert.True(float.IsPositiveInfinity(statistic.shipTime));
+
+        screen.show = true;
+        Assert.True(publisher.IsPublished("global"));
+        Assert.Equal(3, ((LocalLeaderboard)Leaderboard.Instance[0]).results["Lagoon"].count);
+    }
 }
