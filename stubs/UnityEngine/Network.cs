@@ -1,8 +1,12 @@
-// Stand-in for the engine's legacy networking (Network, NetworkView, MasterServer and their types).
-// This machine has no peer and no master server: the game is never server or client, RPCs to
-// others go nowhere, RPCs to all reach this object's own [RPC] methods, and a connect or a host
-// list request fails as it would with nothing to reach. Not Unity's code.
+// Stand-in for the engine's legacy networking (Network, NetworkView, MasterServer and their types):
+// a connection state and a host list with no transport. This machine has no peer and no master
+// server, so by default the game is never server or client, a host list request fails and a connect
+// fails. A caller playing the other side (a test, or the host) sets the master server's host list
+// (MasterServer.hosts) or opens a session (Network.Open); a connect to a listed host then succeeds.
+// RPCs to all reach this object's own [RPC] methods; in a session, RPCs to the peer are listed in
+// Network.sent. Nothing is dialled. Not Unity's code.
 using System;
+using System.Collections.Generic;
 
 namespace UnityEngine
 {
@@ -38,30 +42,65 @@ namespace UnityEngine
 
     public static class Network
     {
-        public static bool isClient { get { return false; } }
-        public static bool isServer { get { return false; } }
+        static readonly List<NetworkPlayer> peers = new List<NetworkPlayer>();
+        /// <summary>Not engine API: the RPCs sent to the peer in a session, as "Name(arg, ...)".</summary>
+        public static readonly List<string> sent = new List<string>();
+
+        public static bool isClient { get; private set; }
+        public static bool isServer { get; private set; }
         public static bool isMessageQueueRunning { get; set; } = true;
         public static NetworkPlayer player { get { return new NetworkPlayer { ipAddress = "127.0.0.1" }; } }
-        public static NetworkPlayer[] connections { get { return new NetworkPlayer[0]; } }
+        public static NetworkPlayer[] connections { get { return peers.ToArray(); } }
 
-        public static void Disconnect() { }
+        /// <summary>Not engine API: for a caller playing the peer, opens a session with the peer at that address, this side being the server or a client.</summary>
+        public static void Open(bool asServer, string peerAddress)
+        {
+            Disconnect();
+            isServer = asServer;
+            isClient = !asServer;
+            peers.Add(new NetworkPlayer { ipAddress = peerAddress });
+        }
+
+        public static void Disconnect()
+        {
+            isClient = isServer = false;
+            peers.Clear();
+        }
 
         public static void CloseConnection(NetworkPlayer target, bool sendDisconnectionNotification) { }
 
+        /// <summary>Joins a host the master server lists; any other host can't be reached.</summary>
         public static NetworkConnectionError Connect(HostData host)
         {
-            Messages.SendToAll("OnFailedToConnect", NetworkConnectionError.ConnectionFailed);
+            if (MasterServer.hosts == null || Array.IndexOf(MasterServer.hosts, host) < 0)
+            {
+                Messages.SendToAll("OnFailedToConnect", NetworkConnectionError.ConnectionFailed);
+                return NetworkConnectionError.NoError;
+            }
+            Open(false, host.ip[0]);
+            Messages.SendToAll("OnConnectedToServer");
             return NetworkConnectionError.NoError;
         }
     }
 
     public static class MasterServer
     {
-        public static HostData[] PollHostList() { return new HostData[0]; }
+        /// <summary>Not engine API: the hosts the master server lists, set by a caller playing it; null while it can't be reached.</summary>
+        public static HostData[] hosts;
+        internal static HostData[] received = new HostData[0];
 
+        public static HostData[] PollHostList() { return received; }
+
+        /// <summary>Receives the listed hosts of that game type, then tells the scripts.</summary>
         public static void RequestHostList(string gameTypeName)
         {
-            Messages.SendToAll("OnFailedToConnectToMasterServer", NetworkConnectionError.ConnectionFailed);
+            if (hosts == null)
+            {
+                Messages.SendToAll("OnFailedToConnectToMasterServer", NetworkConnectionError.ConnectionFailed);
+                return;
+            }
+            received = Array.FindAll(hosts, h => h.gameType == gameTypeName);
+            Messages.SendToAll("OnMasterServerEvent", MasterServerEvent.HostListReceived);
         }
     }
 
@@ -69,6 +108,8 @@ namespace UnityEngine
     {
         public void RPC(string name, RPCMode mode, params object[] args)
         {
+            if (Network.isClient || Network.isServer)
+                Network.sent.Add(name + "(" + string.Join(", ", args) + ")");
             if (mode != RPCMode.All && mode != RPCMode.AllBuffered)
                 return;
             bool answered = false;

@@ -1,7 +1,7 @@
 // Stand-in for the engine's runtime services: PlayerPrefs (a key/value store kept in memory),
 // Debug (writes to the console), Time, Application (scene loading), SystemInfo, Input, GUILayout
 // and the engine's enums. Not Unity's code; this machine has no device sensors and no screen, so
-// Input reads at rest and GUILayout buttons are never pressed.
+// Input reads at rest and a GUILayout button is pressed only when a caller playing the user taps it.
 using System;
 using System.Collections.Generic;
 
@@ -97,7 +97,16 @@ namespace UnityEngine
 
     public static class GUILayout
     {
-        public static bool Button(string text) { return false; }
+        /// <summary>Not engine API: the label of the button the user taps, pressed at the next draw of it.</summary>
+        public static string tapped;
+
+        public static bool Button(string text)
+        {
+            if (text != tapped)
+                return false;
+            tapped = null;
+            return true;
+        }
     }
 
     public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
