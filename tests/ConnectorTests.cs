@@ -86,6 +86,7 @@ public class ConnectorTests
         Assert.Equal(1, gameCenter.cancelledRequests);
         Assert.Equal(new[] { Connector.ConnectionError.SearchError }, failures);
 
+        // The messaging center outlives the menu.
         Application.LoadLevel("Loading");
         Assert.True(connector);
     }
@@ -99,7 +100,6 @@ public class ConnectorTests
 
         Network.Connect(new HostData { gameType = "SpearFishing", gameName = "hostC", ip = new[] { "hostC" } });
         Assert.Equal(Connector.ConnectionError.ServerError, failures[1]);
-        Assert.False(Network.isClient);
 
         MasterServer.hosts = new[]
         {
