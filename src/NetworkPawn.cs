@@ -80,9 +80,9 @@ public class NetworkPawn : MonoBehaviour
     {
 	    networkInstance = Instantiate(networkPrefab, transform.position, transform.rotation) as GameObject;
 	    networkInstance.tag = Tags.NetworkPlayer;
+        networkInstance.transform.FindChild("Spear").renderer.materials = spear.prefab.renderer.materials;
         // The spear is moved under the forearm bone so it follows the arm animation.
         networkInstance.transform.FindChild("Spear").parent = networkInstance.transform.FindChild("Pelvis/Spine/Spine1/Spine2/RightShoulder/RightArm/RightForeArm");
-        networkInstance.transform.FindChild("Spear").renderer.materials = spear.prefab.renderer.materials;
         RandomAssignAnimation();
     }
 

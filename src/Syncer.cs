@@ -83,6 +83,13 @@ public class Syncer : MonoBehaviour
             Network.Disconnect();
         }
     }
+    /// <summary>
+    /// Leaves the session.
+    /// </summary>
+    void Disconnect()
+    {
+        Network.Disconnect();
+    }
     void OnPlayerDisconnected(NetworkPlayer player)
     {
         connectionLost.state = ConnectionLostController.State.LOST_BY_PEER;
