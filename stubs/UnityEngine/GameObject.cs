@@ -3,6 +3,7 @@
 // SendMessage / BroadcastMessage calls that reach methods by name. Not Unity's code.
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 
 namespace UnityEngine
 {
@@ -40,6 +41,11 @@ namespace UnityEngine
                 if (GetComponent(required.m_Type0) == null)
                     AddComponent(required.m_Type0);
             var component = (Component)Activator.CreateInstance(type, true);
+            // As the engine's serializer does, a serialized array field starts empty, never null.
+            for (Type t = type; t != null; t = t.BaseType)
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    if (f.FieldType.IsArray && (f.IsPublic || f.IsDefined(typeof(SerializeField), false)) && f.GetValue(component) == null)
+                        f.SetValue(component, Array.CreateInstance(f.FieldType.GetElementType(), 0));
             component.go = this;
             components.Add(component);
             Messages.Awake(component);
