@@ -53,7 +53,7 @@ public class Burse : MonoBehaviour
 
     private void OnDestroy()
     {
-        burse = null;
+        if (burse == this) burse = null;
     }
 
     public void AddSomeMoney(int money)

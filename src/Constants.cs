@@ -263,6 +263,6 @@ public partial class Constants : MonoBehaviour
 
     private void OnDestroy()
     {
-        constants = null;
+        if (constants == this) constants = null;
     }
 }

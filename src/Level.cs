@@ -73,6 +73,6 @@ public partial class Level : MonoBehaviour
 
     private void OnDestroy()
     {
-        level = null;
+        if (level == this) level = null;
     }
 }

@@ -58,6 +58,8 @@ public class RuntimeAppInfo : MonoBehaviour {
 
     private void OnDestroy()
     {
+        if (runtimeAppInfo != this)
+            return;
         runtimeAppInfo = null;
         isInit = false;
     }

@@ -54,7 +54,7 @@ public class ScreenInfo : MonoBehaviour
 
     private void OnDestroy()
     {
-        screenInfo = null;
+        if (screenInfo == this) screenInfo = null;
     }
 
     private void Init()
