@@ -17,6 +17,17 @@ public partial class Constants : MonoBehaviour
   public int defaultLevelUnlockCost { get { return defaultLevelUnlockCostValue; } }
 
   /// <summary>
+  /// True when defaultLevelUnlockStateValue opens the level from the start.
+  /// </summary>
+  public bool IsUnlockedByDefault(Level.Type level)
+  {
+    foreach (LevelTypePairBool pair in defaultLevelUnlockStateValue)
+      if (pair.key == level)
+        return pair.data;
+    return false;
+  }
+
+  /// <summary>
   /// Pairs a screen proportion with a position, serializable for the inspector.
   /// </summary>
   [Serializable]

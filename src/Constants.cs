@@ -43,6 +43,10 @@ public partial class Constants : MonoBehaviour
     /// Used as a prefix: achievement keys are this string followed by the achievement enum name.
     /// </summary>
     public const string ACHIEVEMENTS_CONTROLLER = "AchievementsController";
+    /// <summary>
+    /// Used as a prefix: a bought location is saved under this string followed by its level name.
+    /// </summary>
+    public const string LEVEL_ACCESS = "LevelAccess";
 
     [SerializeField]
     private DeviceOrientation defaultOrientationValue;

@@ -12,9 +12,9 @@ public class ShowIfBought : Decorator
 
     protected override void Job(MenuController mc)
     {
-        // A levelAccess value of zero means the scene is not owned; the object is only hidden,
-        // never shown here.
-        if(Statistic.Instance.levelAccess[(int)scene]==0)
+        // A levelAccess value of zero means the scene is not owned, unless it is open from the
+        // start; the object is only hidden, never shown here.
+        if(Statistic.Instance.levelAccess[(int)scene]==0 && !Constants.instance.IsUnlockedByDefault(scene))
             root.SetActive(false);
     }
 }

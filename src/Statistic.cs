@@ -40,7 +40,8 @@ public class Statistic : MonoBehaviour
     /// </summary>
     public float shipTime;
     /// <summary>
-    /// Indexed by Level.Type; zero means the location is not owned.
+    /// Indexed by Level.Type; zero means the location is not owned. Read back in Awake from what
+    /// Level.AddBoughtLocation saves.
     /// </summary>
     public int[] levelAccess = new int[(int)Level.Type.Dino + 1];
     public bool jumpUpdate;
@@ -60,6 +61,8 @@ public class Statistic : MonoBehaviour
     private void Awake()
     {
         statistic = this;
+        for (int i = 0; i < levelAccess.Length; ++i)
+            levelAccess[i] = PlayerPrefs.GetInt(Constants.LEVEL_ACCESS + (Level.Type)i, 0);
     }
 
     public void AddStartSession()
