@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class PlayerProgress
 {
-    public const string TIME = "Time";
+    public const string TIME = Leaderboard.BEST_TIME;
 
     public static PlayerProgress current = new PlayerProgress();
     public static string currentLevelDataKey = "LevelData";
