@@ -5,7 +5,16 @@ using UnityEngine;
 /// </summary>
 public class LocalizationData : MonoBehaviour
 {
+    /// <summary>
+    /// The object's text in each language, indexed by Language.Type.
+    /// </summary>
+    public string[] texts;
+
+    /// <summary>
+    /// Puts the text for Localization.Language on this object's TextMesh.
+    /// </summary>
     public void LangChanged()
     {
+        GetComponent<TextMesh>().text = texts[(int)Localization.Language];
     }
 }
