@@ -79,6 +79,7 @@ namespace UnityEngine
         readonly List<Transform> children = new List<Transform>();
 
         public Vector3 localPosition { get; set; }
+        public Vector3 localScale { get; set; } = new Vector3(1, 1, 1);
         public Quaternion rotation { get; set; }
 
         public Vector3 position
