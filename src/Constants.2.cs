@@ -28,6 +28,11 @@ public partial class Constants : MonoBehaviour
   }
 
   /// <summary>
+  /// For each material, the texture to use at each screen quality.
+  /// </summary>
+  public MaterialQualityData[] materialsQualityData { get { return materialsQualityDataValues; } }
+
+  /// <summary>
   /// Pairs a screen proportion with a position, serializable for the inspector.
   /// </summary>
   [Serializable]

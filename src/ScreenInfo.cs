@@ -79,7 +79,14 @@ public class ScreenInfo : MonoBehaviour
         return screenInfo.proportion;
     }
 
+    /// <summary>
+    /// Each material listed in the Constants takes the texture listed for the current quality.
+    /// </summary>
     public void SetTextures()
     {
+        foreach (Constants.MaterialQualityData material in Constants.instance.materialsQualityData)
+            foreach (Constants.MaterialQualityData.QualityPairTexture pair in material.data)
+                if (pair.key == qualityCache)
+                    material.key.mainTexture = pair.data;
     }
 }

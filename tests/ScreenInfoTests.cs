@@ -1,0 +1,26 @@
+using UnityEngine;
+using QualityTexture = Constants.MaterialQualityData.QualityPairTexture;
+
+namespace GameTests;
+
+using Xunit;
+
+public class ScreenInfoTests
+{
+    [Fact]
+    public void ListedMaterialTakesTheTextureOfTheScreenQuality()
+    {
+        Host.Reset();
+        var material = new Material();
+        var hd = new Texture();
+        var textures = new[] { new QualityTexture { key = ScreenInfo.Quality.Usual, data = new Texture() }, new QualityTexture { key = ScreenInfo.Quality.HD, data = hd } };
+        Host.Scene("Menu", () =>
+        {
+            Host.Set(new GameObject("Constants").AddComponent<Constants>(), "materialsQualityDataValues", new[] { new Constants.MaterialQualityData { key = material, data = textures } });
+            Host.Set(new GameObject("PROP_3x2").AddComponent<ScreenInfo>(), "qualityCache", ScreenInfo.Quality.HD);
+        });
+        Host.Start("Menu");
+
+        Assert.Same(hd, material.mainTexture);
+    }
+}
