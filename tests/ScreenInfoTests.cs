@@ -23,4 +23,25 @@ public class ScreenInfoTests
 
         Assert.Same(hd, material.mainTexture);
     }
+
+    [Fact]
+    public void ViewportAfterALevelLoadDependsOnTheScreenProportion()
+    {
+        Host.Reset();
+        string proportion = "PROP_4x3";
+        Camera camera = null;
+        Host.Scene("Level", () =>
+        {
+            new GameObject("Constants").AddComponent<Constants>();
+            new GameObject(proportion).AddComponent<ScreenInfo>();
+            camera = new GameObject("Camera").AddComponent<Camera>();
+            camera.gameObject.AddComponent<ViewportHook>();
+        });
+        Application.LoadLevel("Level");
+        Rect narrow = camera.rect;
+        proportion = "PROP_iPhone5";
+        Application.LoadLevel("Level");
+
+        Assert.NotEqual(narrow, camera.rect);
+    }
 }
