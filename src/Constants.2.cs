@@ -17,6 +17,22 @@ public partial class Constants : MonoBehaviour
   public int defaultLevelUnlockCost { get { return defaultLevelUnlockCostValue; } }
 
   /// <summary>
+  /// True when defaultLevelUnlockStateValue opens the level from the start.
+  /// </summary>
+  public bool IsUnlockedByDefault(Level.Type level)
+  {
+    foreach (LevelTypePairBool pair in defaultLevelUnlockStateValue)
+      if (pair.key == level)
+        return pair.data;
+    return false;
+  }
+
+  /// <summary>
+  /// For each material, the texture to use at each screen quality.
+  /// </summary>
+  public MaterialQualityData[] materialsQualityData { get { return materialsQualityDataValues; } }
+
+  /// <summary>
   /// Pairs a screen proportion with a position, serializable for the inspector.
   /// </summary>
   [Serializable]
