@@ -18,6 +18,7 @@ public class DecoratorTests
         HUDController screen = null;
         Host.Scene("Level", () =>
         {
+            new GameObject("Constants").AddComponent<Constants>();
             statistic = new GameObject("Statistic").AddComponent<Statistic>();
             statistic.currentLevel = Level.Type.Lagoon;
             statistic.shipTime = 42.7f;
