@@ -31,18 +31,20 @@ public class PostingController : MenuController {
     private void OnButtonsCliced(UIButton b) {
     }
     public void Posted() {
-        uitvText.text = success;
-        uivWait.show = false;
-        uivOk.show = true;
+        Say(success, false);
     }
     public void Failed() {
-        uitvText.text = fail;
-        uivWait.show = false;
-        uivOk.show = true;
+        Say(fail, false);
     }
     public void Wait() {
-        uitvText.text = wait;
-        uivWait.show = true;
-        uivOk.show = false;
+        Say(wait, true);
+    }
+    /// <summary>
+    /// Shows the text, with uivWait while waiting and uivOk once it is over.
+    /// </summary>
+    private void Say(string text, bool waiting) {
+        uitvText.text = text;
+        uivWait.show = waiting;
+        uivOk.show = !waiting;
     }
 }
