@@ -50,9 +50,11 @@ public class MoveDecorator : Decorator
 
     void DelegateControl(GODriver driver)
     {
-        // Unsubscribes itself first, so the show and hide handlers are attached only once for each
-        // Job call.
+        // Unsubscribes itself and any show and hide handlers an earlier Job attached, so each is
+        // attached only once.
         driver.MoveStoped -= DelegateControl;
+        MenuController.shouldBeShown -= RegisterMove;
+        MenuController.shouldBeHidden -= UnregisterMove;
         MenuController.shouldBeShown += RegisterMove;
         MenuController.shouldBeHidden += UnregisterMove;
     }

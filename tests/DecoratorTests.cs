@@ -68,6 +68,12 @@ public class DecoratorTests
             statistic.levelAccess[(int)Level.Type.DeepWater] = 1;
             screen.show = true;
             Assert.True(tip.activeSelf);
+
+            // The shared source went with the old level; the reloaded one gets its own.
+            Application.LoadLevel("Level");
+            screen.show = true;
+            effect = disabled.GetComponent<AudioSource>();
+            Assert.True(effect.clip == laser && effect.loop && effect.isPlaying);
         }
         finally
         {
@@ -134,5 +140,19 @@ public class DecoratorTests
         other.show = true;
         other.show = false;
         Assert.Same(c, driver.node);
+
+        // On the ring A <-> B both ends of A's path are B; a handler added again on each show
+        // would move the element a node further each time.
+        a.pathNode = new[] { b.gameObject };
+        b.pathNode = new[] { a.gameObject };
+        for (int i = 0; i < 3; i++)
+        {
+            Host.Step(3);
+            screen.show = false;
+            Assert.Same(b, driver.node);
+            Host.Step(3);
+            screen.show = true;
+            Assert.Same(b, driver.node);
+        }
     }
 }

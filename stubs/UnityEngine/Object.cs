@@ -1,6 +1,6 @@
 // Stand-in for UnityEngine.Object, the host engine's base of all it owns: instance ids, names,
-// Destroy / DestroyImmediate, DontDestroyOnLoad, Instantiate and the `if (obj)` test that turns
-// false once an object is destroyed. Not Unity's code: a plain engine for the game's scripts.
+// Destroy / DestroyImmediate, DontDestroyOnLoad, Instantiate, and the `if (obj)` test and `==` that
+// treat an object as null once it is destroyed. Not Unity's code: a plain engine for the game's scripts.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -19,6 +19,14 @@ namespace UnityEngine
         public int GetInstanceID() { return instanceID; }
 
         public static implicit operator bool(Object obj) { return obj != null && !obj.destroyed; }
+
+        public static bool operator ==(Object x, Object y)
+        {
+            bool xNull = ReferenceEquals(x, null) || x.destroyed, yNull = ReferenceEquals(y, null) || y.destroyed;
+            return xNull || yNull ? xNull && yNull : ReferenceEquals(x, y);
+        }
+
+        public static bool operator !=(Object x, Object y) { return !(x == y); }
 
         public static void Destroy(Object obj) { DestroyImmediate(obj); }
 
