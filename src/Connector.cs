@@ -138,7 +138,9 @@ public partial class Connector : MonoBehaviour
         	GameCenterManager._current.InvitePlayer();
 			Subscribe();
 		};
-        // If no player connects within the timeout (20 s), the search is reported as timed out.
+        // If no player connects within the timeout (20 s), the search is reported as timed out; an
+        // earlier search's timeout is stopped.
+        if (timeoutTimer != null) timeoutTimer.Stop();
         timeoutTimer = new Timer(timeout);
         timeoutTimer.tickEvent += delegate(Timer self)
         {
@@ -226,8 +228,9 @@ public partial class Connector : MonoBehaviour
     void SetupDisconnectionTimer()
     {
         HostData[] hosts = MasterServer.PollHostList();
-        // Watches the last host in the list; with no hosts no watchdog is started.
-        targetHost = hosts == null ? null : hosts.LastOrDefault();
+        // Watches the host OnMasterServerEvent connected to, matched the same way; with none no
+        // watchdog is started.
+        targetHost = hosts == null ? null : hosts.FirstOrDefault(h => h.gameType == GetComponent<Networking>().gameName && h.gameName == targetServerName);
         if (targetHost != null)
         {
             Timer timerDisconnect = new Timer(2f);

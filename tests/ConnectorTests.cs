@@ -65,10 +65,13 @@ public class ConnectorTests
         Seconds(0.2f);
         Assert.Equal(new[] { Connector.ConnectionError.ConnectionTimedOut }, failures);
 
-        // A match: reported once, no timeout, and 3 s later the id saved and the messaging center made.
+        // Two taps, then a match: reported once, neither search times out, and 3 s later the id
+        // saved and the messaging center made.
         failures.Clear();
         GUILayout.tapped = "String";
-        Seconds(1);
+        Seconds(0.4f);
+        GUILayout.tapped = "String";
+        Seconds(1.2f);
         gameCenter.FoundMatch(2);
         gameCenter.FoundMatch(2);
         Assert.Equal(1, matches);
@@ -103,16 +106,24 @@ public class ConnectorTests
 
         MasterServer.hosts = new[]
         {
+            new HostData { gameType = "Other", gameName = "hostA", ip = new[] { "otherA" } },
             new HostData { gameType = "SpearFishing", gameName = "hostB", ip = new[] { "hostB" } },
             new HostData { gameType = "SpearFishing", gameName = "hostA", ip = new[] { "hostA" } },
         };
-        connector.SendMessage("Callback", "hostA");
+        connector.SendMessage("Callback", "hostB");
         Assert.True(Network.isClient);
-        Assert.Equal("hostA", Network.connections[0].ipAddress);
+        Assert.Equal("hostB", Network.connections[0].ipAddress);
         Assert.Equal(1, matches);
         Assert.Equal(1, finishes);
         Assert.Equal(new[] { "SyncDestinationLevel(3)" }, Network.sent);
         Assert.Equal(2, failures.Count);
+
+        // The watchdog keeps the connection to the host it joined, wherever that is in the list.
+        Seconds(5);
+        Assert.Equal("hostB", Network.connections[0].ipAddress);
+        connector.SendMessage("Callback", "hostA");
+        Seconds(5);
+        Assert.Equal("hostA", Network.connections[0].ipAddress);
     }
 
     [Fact]
