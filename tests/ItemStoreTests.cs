@@ -16,16 +16,16 @@ public class ItemStoreTests
     public void ShowingARestoreScreenRecordsOnlyTheOwnedConfiguredItemsAndReportsFailureWhenNoneIsOwned()
     {
         Host.Reset();
-        InAppPurchaseAndroid.SetOwned();
         InAppPurchaseAndroidAdapter adapter = null;
         MenuController screen = null;
+        RestoreDecorator.ItemInfo[] configured = { Configured(Item.ItemType.suit, "suit_red"), Configured(Item.ItemType.speargun, "speargun_gold") };
         Host.Scene("MenuScene", () =>
         {
             GameObject store = new GameObject("ItemStore");
             adapter = store.AddComponent<InAppPurchaseAndroidAdapter>();
             RestoreDecorator restore = new GameObject("Restore").AddComponent<RestoreDecorator>();
             Host.Set(restore, "itemStore", store.AddComponent<ItemStore>());
-            Host.Set(restore, "items", new[] { Configured(Item.ItemType.suit, "suit_red"), Configured(Item.ItemType.speargun, "speargun_gold") });
+            Host.Set(restore, "items", configured);
             screen = new GameObject("Screen").AddComponent<AreYouReady>();
             screen.preDecorator = restore;
         });
@@ -34,14 +34,25 @@ public class ItemStoreTests
         adapter.OnFailed += (iap, item) => failures++;
 
         screen.show = true;
+        Host.Step();
         Assert.Equal(2, failures);
         Assert.False(PlayerPrefs.HasKey(Constants.ITEMS + "suit_red"));
         Assert.False(PlayerPrefs.HasKey(Constants.ITEMS + "speargun_gold"));
 
+        // One configured item: the service answers on a later frame, after the screen listens.
+        configured = new[] { Configured(Item.ItemType.speargun, "harpoon_long") };
+        InAppPurchaseAndroid.SetOwned("harpoon_long", "suit_red");
+        Application.LoadLevel("MenuScene");
+        screen.show = true;
+        Host.Step();
+        Assert.Equal(0, PlayerPrefs.GetInt(Constants.ITEMS + "harpoon_long", -1));
+        Assert.False(PlayerPrefs.HasKey(Constants.ITEMS + "suit_red"));
+
+        configured = new[] { Configured(Item.ItemType.suit, "suit_red"), Configured(Item.ItemType.speargun, "speargun_gold") };
         InAppPurchaseAndroid.SetOwned("speargun_gold");
         Application.LoadLevel("MenuScene");
         screen.show = true;
-        InAppPurchaseAndroid.SetOwned();
+        Host.Step();
         Assert.Equal(0, PlayerPrefs.GetInt(Constants.ITEMS + "speargun_gold", -1));
         Assert.False(PlayerPrefs.HasKey(Constants.ITEMS + "suit_red"));
     }

@@ -1,6 +1,7 @@
 // Stand-in for the Android in-app billing plug-in: only the members the game's adapter calls. It
 // answers as a store where nothing was paid: a purchase is refused with a response code and a
-// restore finds nothing to restore. Only a test's own call to SetOwned gives the account owned
+// restore finds nothing to restore. As the service's callbacks do, each answer arrives on a later
+// frame, when the host steps one. Only a test's own call to SetOwned gives the account owned
 // items; nothing in the game or the example calls it, and it never succeeds on its own.
 using System;
 using System.Collections.Generic;
@@ -11,6 +12,9 @@ public class InAppPurchaseAndroid
 
     /// <summary>The items the store account owns, kept by the store and not by the app.</summary>
     static readonly List<string> owned = new List<string>();
+
+    /// <summary>Answers waiting for the next frame.</summary>
+    internal static readonly List<Action> answers = new List<Action>();
 
     public event Action<InAppPurchaseAndroid, string> onSuccessPurchase;
     public event Action<InAppPurchaseAndroid, string, ResponseCode> onFailedOperation;
@@ -26,21 +30,37 @@ public class InAppPurchaseAndroid
     /// <summary>Nothing can be paid here: the purchase is refused.</summary>
     public void Purchase(string itemName)
     {
-        if (onFailedOperation != null)
-            onFailedOperation(this, itemName, ResponseCode.BILLING_UNAVAILABLE);
+        answers.Add(() =>
+        {
+            if (onFailedOperation != null)
+                onFailedOperation(this, itemName, ResponseCode.BILLING_UNAVAILABLE);
+        });
     }
 
-    /// <summary>Reports each owned item as bought, or a failure when the account owns none.</summary>
+    /// <summary>Reports each item owned now as bought, or a failure when the account owns none.</summary>
     public void Restore()
     {
-        if (owned.Count == 0)
+        string[] items = owned.ToArray();
+        answers.Add(() =>
         {
-            if (onRestoreFailed != null)
-                onRestoreFailed(this, ResponseCode.ITEM_UNAVAILABLE);
-            return;
-        }
-        foreach (string itemName in owned)
-            if (onSuccessPurchase != null)
-                onSuccessPurchase(this, itemName);
+            if (items.Length == 0)
+            {
+                if (onRestoreFailed != null)
+                    onRestoreFailed(this, ResponseCode.ITEM_UNAVAILABLE);
+                return;
+            }
+            foreach (string itemName in items)
+                if (onSuccessPurchase != null)
+                    onSuccessPurchase(this, itemName);
+        });
+    }
+
+    /// <summary>The host's frame: delivers the answers asked for before it.</summary>
+    internal static void Answer()
+    {
+        Action[] due = answers.ToArray();
+        answers.Clear();
+        foreach (Action answer in due)
+            answer();
     }
 }
