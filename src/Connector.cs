@@ -227,10 +227,7 @@ public partial class Connector : MonoBehaviour
 
     void SetupDisconnectionTimer()
     {
-        HostData[] hosts = MasterServer.PollHostList();
-        // Watches the host OnMasterServerEvent connected to, matched the same way; with none no
-        // watchdog is started.
-        targetHost = hosts == null ? null : hosts.FirstOrDefault(h => h.gameType == GetComponent<Networking>().gameName && h.gameName == targetServerName);
+        // Watches the host OnMasterServerEvent connected to; with none no watchdog is started.
         if (targetHost != null)
         {
             Timer timerDisconnect = new Timer(2f);
@@ -276,6 +273,7 @@ public partial class Connector : MonoBehaviour
                 // Callback.
                 if (host.gameType == GetComponent<Networking>().gameName && (targetServerName == host.gameName))
                 {
+                    targetHost = host;
                     Network.Connect(host);
                     break;
                 }
