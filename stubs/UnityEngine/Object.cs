@@ -18,7 +18,7 @@ namespace UnityEngine
 
         public int GetInstanceID() { return instanceID; }
 
-        public static implicit operator bool(Object obj) { return obj != null && !obj.destroyed; }
+        public static implicit operator bool(Object obj) { return obj != null; }
 
         public static bool operator ==(Object x, Object y)
         {
