@@ -1,6 +1,7 @@
 // Stand-in for UnityEngine.Object, the host engine's base of all it owns: instance ids, names,
 // Destroy / DestroyImmediate, DontDestroyOnLoad, Instantiate, and the `if (obj)` test and `==` that
-// treat an object as null once it is destroyed. Not Unity's code: a plain engine for the game's scripts.
+// treat an object as null once it is destroyed. Not Unity's code: a plain engine for the game's
+// scripts.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
