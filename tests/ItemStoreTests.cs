@@ -18,7 +18,8 @@ public class ItemStoreTests
         Host.Reset();
         InAppPurchaseAndroidAdapter adapter = null;
         MenuController screen = null;
-        RestoreDecorator.ItemInfo[] configured = { Configured(Item.ItemType.suit, "suit_red"), Configured(Item.ItemType.speargun, "speargun_gold") };
+        RestoreDecorator.ItemInfo[] twoItems = { Configured(Item.ItemType.suit, "suit_red"), Configured(Item.ItemType.speargun, "speargun_gold") };
+        RestoreDecorator.ItemInfo[] configured = twoItems;
         Host.Scene("MenuScene", () =>
         {
             GameObject store = new GameObject("ItemStore");
@@ -48,7 +49,7 @@ public class ItemStoreTests
         Assert.Equal(0, PlayerPrefs.GetInt(Constants.ITEMS + "harpoon_long", -1));
         Assert.False(PlayerPrefs.HasKey(Constants.ITEMS + "suit_red"));
 
-        configured = new[] { Configured(Item.ItemType.suit, "suit_red"), Configured(Item.ItemType.speargun, "speargun_gold") };
+        configured = twoItems;
         InAppPurchaseAndroid.SetOwned("speargun_gold");
         Application.LoadLevel("MenuScene");
         screen.show = true;
