@@ -20,11 +20,13 @@ public class Control : MonoBehaviour
     {
         set
         {
-            // Listeners are called before the child is shown. With no listener the event is null
-            // and raising it throws.
-            OnControlChanged(this, value);
-            // The child must be named exactly like the enum member: "Joystick" or "Accelerometer".
-            transform.FindChild(Enum.GetName(typeof(Type), value)).gameObject.SetActive(true);
+            // Listeners, if any, are called before the child is shown.
+            if (OnControlChanged != null)
+                OnControlChanged(this, value);
+            // Each child is named exactly like its enum member: "Joystick" or "Accelerometer". Only
+            // the chosen one stays active.
+            foreach (Type t in Enum.GetValues(typeof(Type)))
+                transform.FindChild(Enum.GetName(typeof(Type), t)).gameObject.SetActive(t == value);
         }
     }
 

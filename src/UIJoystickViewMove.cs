@@ -19,8 +19,8 @@ public class UIJoystickViewMove : UIJoystickView
     }
     public override void UpdateLocation(UnityEngine.Vector3 point)
     {
-        // The active state follows hideBackground: true leaves this object shown.
-        gameObject.SetActive(hideBackground);
+        // hideBackground hides the background; false leaves it shown.
+        background.gameObject.SetActive(!hideBackground);
         // The background moves to the given point in local space.
         background.mTrans.transform.localPosition = point;
     }

@@ -30,6 +30,11 @@ public class UnderWater : MonoBehaviour {
         Timer.TickTimerEvent += OnTimerTick;
     }
 
+    void OnDestroy()
+    {
+        Timer.TickTimerEvent -= OnTimerTick;
+    }
+
     void OnTimerTick(Timer t, float deltaTime)
     {
         // Follows the camera in x and z but keeps its own height, so the surface stays at a fixed

@@ -43,5 +43,8 @@ public class ScreenInfoTests
         Application.LoadLevel("Level");
 
         Assert.NotEqual(narrow, camera.rect);
+        // The grown view still covers the whole screen, the right and top edges too.
+        Rect wide = camera.rect;
+        Assert.True(wide.x < 0 && wide.y < 0 && wide.x + wide.width >= 1 && wide.y + wide.height >= 1);
     }
 }

@@ -53,6 +53,13 @@ public class TimerTests
         cam.position = new Vector3(3, 7, 4);
         Host.Step(2);
         Assert.Equal(new Vector3(3, -5, 4), water.transform.position);
+
+        // A destroyed surface no longer listens to the clock.
+        Transform surface = water.transform;
+        Object.Destroy(water.gameObject);
+        cam.position = new Vector3(8, 7, 9);
+        Host.Step(2);
+        Assert.Equal(new Vector3(3, -5, 4), surface.position);
     }
 
     [Fact]
