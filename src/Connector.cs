@@ -94,7 +94,7 @@ public partial class Connector : MonoBehaviour
     {
         if (GUILayout.Button("String"))
         {
-            GameCenterManager._current.AuthenticateLocalUser(OnAuthenticate, Debug.LogError);
+            GameCenterManager._current.AuthenticateLocalUser(OnAuthenticate, OnAuthenticationFailed);
         }
     }
 
@@ -314,8 +314,8 @@ public partial class Connector : MonoBehaviour
     [RPC]
     public void SyncDestinationLevel(int level)
     {
-		// While still in the menu scene the level cannot be applied yet, so it is sent back every
-		// second until the peer is ready.
+		// While still in the menu scene the level cannot be applied yet, so it is tried again here
+		// every second until this side has left the menu.
 		if(Application.loadedLevelName != "MenuScene")
 		{
 	        Level.onlineLevel = level;
@@ -325,7 +325,7 @@ public partial class Connector : MonoBehaviour
 		else
 		{
 			new Timer(1).tickEvent +=  delegate(Timer _t) {
-				GetComponent<NetworkView>().RPC("SyncDestinationLevel", RPCMode.Others, level);
+				SyncDestinationLevel(level);
 
 				};
 		}

@@ -131,15 +131,19 @@ public class NetworkPawn : MonoBehaviour
         animations[0] = idleAnim;
 		animations[1] = swimAnim;
 		animations[2] = fireAnim;
+		genderID = gender_id;
+		gearIDs = gear_ids;
 
 		networkInstance.animation.wrapMode = WrapMode.Loop;
 		
 		spear.prefab.renderer.material = gameObject.GetComponent<Gear>().gear[genderID].material;
 		
-		// A fresh instance replaces the field; the earlier instance is not destroyed here.
+		// A fresh instance, tagged as the partner's figure, replaces the earlier one.
+		Destroy(networkInstance);
 		networkInstance = Instantiate(networkPrefab, transform.position, transform.rotation) as GameObject;
-		networkInstance.transform.FindChild("Spear").parent = networkInstance.transform.FindChild("Pelvis/Spine/Spine1/Spine2/RightShoulder/RightArm/RightForeArm");
+		networkInstance.tag = Tags.NetworkPlayer;
 		networkInstance.transform.FindChild("Spear").renderer.materials = spear.prefab.renderer.materials;
+		networkInstance.transform.FindChild("Spear").parent = networkInstance.transform.FindChild("Pelvis/Spine/Spine1/Spine2/RightShoulder/RightArm/RightForeArm");
 
 		SetGearActive (true);
     }

@@ -79,7 +79,8 @@ public class Syncer : MonoBehaviour
         {
             // Tells the peer about the loss before closing the first connection.
             Connector._current.GetComponent<NetworkView>().RPC("ReportConnectionLost", RPCMode.Others, Network.player);
-            Network.CloseConnection(Network.connections[0], true);
+            if (Network.connections.Length > 0)
+                Network.CloseConnection(Network.connections[0], true);
             Network.Disconnect();
         }
     }
@@ -105,6 +106,8 @@ public class Syncer : MonoBehaviour
 
 	void OnDestroy()
 	{
+		ShootInProgress.OnPlayerShoot -= OnPlayerShoot;
+		MenuController.shouldBeHidden -= OnHUDEnable;
 		// Removes the handler through _current, while Start added it through Instance.
 		TaskController._current.TaskQueueEnded -= TaskEnded;
 	}
@@ -272,7 +275,7 @@ public class Syncer : MonoBehaviour
     [RPC]
     private void PauseGame(bool _b)
     {
-        PauseMenuController.current.SomeonePaused = true;
+        PauseMenuController.current.SomeonePaused = _b;
         // Sets a time scale of 0 or 1 and moves the idle animation layer so it keeps playing while
         // paused.
         Time.timeScale = _b ? 0 : 1;

@@ -51,7 +51,8 @@ public class ConnectorTests
         GUILayout.tapped = "String";
         Seconds(25);
         Assert.Equal(0, gameCenter.invitations);
-        Assert.Empty(failures);
+        Assert.Equal(new[] { Connector.ConnectionError.GameCenterUnavailable }, failures);
+        failures.Clear();
 
         // No match: the search times out at 20 s.
         gameCenter.signInAllowed = true;
@@ -127,19 +128,19 @@ public class ConnectorTests
     }
 
     [Fact]
-    public void SyncDestinationLevelIsResentFromTheMenuAndLoadsTheLevelElsewhere()
+    public void SyncDestinationLevelWaitsInTheMenuAndLoadsTheLevelOnceTheMenuIsLeft()
     {
         StartMenu();
         Network.Open(true, "hostA");
+        connector.GetComponent<Networking>().CreateMessagingCenter();
         connector.SyncDestinationLevel(4);
-        Seconds(0.8f);
+        Seconds(1.2f);
         Assert.Empty(Network.sent);
-        Seconds(0.4f);
-        Assert.Equal(new[] { "SyncDestinationLevel(4)" }, Network.sent);
         Assert.Equal(-1, Level.onlineLevel);
 
         Application.LoadLevel("Lobby");
-        connector.SyncDestinationLevel(4);
+        Seconds(1.2f);
+        Assert.Empty(Network.sent);
         Assert.Equal(4, Level.onlineLevel);
         Assert.Equal("DeepWater", Loading.threadLevel);
         Assert.Equal("Loading", Application.loadedLevelName);

@@ -37,6 +37,7 @@ public class SyncerTests
             player.AddComponent<PlayerController>().gameOver = syncer.gameOver = Screen<GameOverController>();
             pawn = syncer.pawn = new GameObject("Pawn").AddComponent<NetworkPawn>();
             pawn.networkPrefab = new GameObject("Figure");
+            pawn.networkPrefab.AddComponent<Animation>();
             Transform bone = pawn.networkPrefab.transform;
             foreach (string name in "Pelvis/Spine/Spine1/Spine2/RightShoulder/RightArm/RightForeArm".Split('/'))
             {
@@ -96,6 +97,22 @@ public class SyncerTests
         player.SendMessage("SyncPosition", new Vector3(4, 5, 6));
         Assert.Single(GameObject.FindGameObjectsWithTag(Tags.NetworkPlayer));
         Assert.Equal(new Vector3(4, 5, 6), figure.transform.position);
+
+        // The partner's setup: a fresh figure replaces the old one, with the partner's gender and gear.
+        Renderer[] looks = { new GameObject("Look0").AddComponent<Renderer>(), new GameObject("Look1").AddComponent<Renderer>() };
+        looks[1].material = new Material();
+        pawn.gameObject.AddComponent<Gear>().gear = looks;
+        Wearable[] vests = { new Wearable { name = "vest0" }, new Wearable { name = "vest1" } };
+        pawn.genderModels = new[] { new GenderGear(), new GenderGear { gear = new[] { new JaggedWearable { data = vests } } } };
+        GameObject vest = new GameObject("vest1");
+        vest.transform.parent = new GameObject("Dressed") { tag = Tags.Gear }.transform;
+        vest.SetActive(false);
+        pawn.gameObject.AddComponent<NetworkView>().RPC("BroadcastPawnSetup", RPCMode.All, "idle", "swim", "fire", 1, new[] { 1, 0, 0 });
+        Assert.False(figure);
+        Assert.Same(pawn.networkInstance, GameObject.FindGameObjectWithTag(Tags.NetworkPlayer));
+        Assert.NotNull(pawn.networkInstance.transform.FindChild("Pelvis/Spine/Spine1/Spine2/RightShoulder/RightArm/RightForeArm/Spear"));
+        Assert.Same(looks[1].material, pawn.spear.prefab.renderer.material);
+        Assert.True(vest.activeSelf);
 
         player.SendMessage("EndGame", "win");
         player.SendMessage("EndGame", "win");
