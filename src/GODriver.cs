@@ -18,6 +18,7 @@ public class GODriver : MonoBehaviour
     public Transform target;
     public ElementPath node;
     ElementPath nextNode;
+    Timer arrival;  //countdown of the move under way, null while none is
 
     public event Action<GODriver> MoveStoped;
 
@@ -50,7 +51,7 @@ public class GODriver : MonoBehaviour
     //set next path position and goes to it
     public void MoveToPoint(ElementPath path, float time)
     {
-        // The first call keeps the starting node as nextNode; later calls leave it unchanged.
+        // The first call keeps the starting node as nextNode; later ones leave it to OnNodeReached.
         if (nextNode == null)
             nextNode = node;
 
@@ -63,14 +64,14 @@ public class GODriver : MonoBehaviour
     {
         if (move.enabled && rot.enabled)
         {
-            if (node != null)
+            if (node != null && node.pathNode.Length != 0)
                 MoveToPoint(node.pathNode[0].GetComponent<ElementPath>(), deltaTime);
-            if (nextNode != null && nextNode.pathNode.Length != 0)
+            if (arrival == null && nextNode != null && nextNode.pathNode.Length != 0)
             {
                
-                // A timer with the same length as the frame delta fires OnNodeReached once.
-                var t = new Timer(deltaTime);
-                t.tickEvent += OnNodeReached;
+                // One countdown at a time, as long as the frame's move, fires OnNodeReached once.
+                arrival = new Timer(deltaTime);
+                arrival.tickEvent += OnNodeReached;
             }
         }
     }
@@ -80,8 +81,10 @@ public class GODriver : MonoBehaviour
     {
         // The handler removes itself so each timer reports the node only once.
         t.tickEvent -= OnNodeReached;
+        arrival = null;
 
-        node = nextNode;
+        // The node reached is where the next move starts.
+        nextNode = node;
         if (MoveStoped != null)
         {
             MoveStoped(this);

@@ -18,9 +18,10 @@ public class RestoreDecorator : Decorator
         //restore all pointed items
         foreach (ItemInfo item in items)
         {
-            // The success handler is added once per item, so with N items OnSuccess runs N times
-            // for each callback.
+            // The success handler is taken off before it is added, so it stays attached once
+            // however many items and runs there are.
             itemStore.Restore(item.itemName);
+            itemStore.onSuccessPurchase -= OnSuccess;
             itemStore.onSuccessPurchase += OnSuccess;
         }
     }

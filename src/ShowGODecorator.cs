@@ -15,9 +15,9 @@ public class ShowGODecorator : Decorator
     //show/hide gameobjects from goes list
     protected override void Job(MenuController mc)
     { 
-        // The two calls run back to back, so the final state is always !show and the goes array is
-        // not read.
+        // The delegated controller and every listed object end in the requested state.
         delegated.gameObject.SetActive(show);
-        delegated.gameObject.SetActive(!show);
+        foreach (GOLocalization go in goes)
+            go.gameObject.SetActive(show);
     }
 }

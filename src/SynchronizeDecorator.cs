@@ -58,6 +58,7 @@ public class SynchronizeDecorator : Decorator
 
     void RegisterPublisher(Publisher p)
     {
+        UnregisterPublisher(p);
         publisher.onPosted += OnPosted;
         publisher.onFailed += OnFailed;
     }
@@ -95,8 +96,8 @@ public class SynchronizeDecorator : Decorator
     }
 
     /// <summary>
-    /// Handlers are removed only on failure; after a success they stay attached and Job attaches
-    /// them again.
+    /// Handlers are removed on failure. Job attaches them again, once, as it takes off any that are
+    /// still attached.
     /// </summary>
     void OnFailed(Publisher p)
     {

@@ -83,6 +83,47 @@ public class DecoratorTests
     }
 
     [Fact]
+    public void ShowGODecoratorPutsItsControllerAndTheListedObjectsInTheRequestedState()
+    {
+        Host.Reset();
+        HUDController screen = new GameObject("Screen").AddComponent<HUDController>();
+        ShowGODecorator showGO = screen.gameObject.AddComponent<ShowGODecorator>();
+        showGO.delegated = new GameObject("Menu").AddComponent<ChoosingController>();
+        showGO.goes = new[] { new GameObject("Tip").AddComponent<GOLocalization>() };
+        screen.preDecorator = showGO;
+        screen.show = true;
+        Assert.False(showGO.delegated.gameObject.activeSelf);
+        Assert.False(showGO.goes[0].gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void GODriverStopsAtThePathsEndAndReportsTheArrivalOnce()
+    {
+        Host.Reset();
+        ElementPath a = null, end = null;
+        GODriver driver = null;
+        Host.Scene("Level", () =>
+        {
+            new GameObject("Timer").AddComponent<ClockTimer>();
+            a = new GameObject("A").AddComponent<ElementPath>();
+            end = new GameObject("End").AddComponent<ElementPath>();
+            a.pathNode = new[] { end.gameObject };
+            GameObject element = new GameObject("Element");
+            driver = element.AddComponent<GODriver>();
+            driver.move = element.AddComponent<LinearInterp>();
+            driver.rot = element.AddComponent<LinearInterp>();
+            driver.target = element.transform;
+            driver.node = a;
+        });
+        Host.Start("Level");
+        int stops = 0;
+        driver.MoveStoped += d => stops++;
+        Host.Step(6);
+        Assert.Same(end, driver.node);
+        Assert.Equal(1, stops);
+    }
+
+    [Fact]
     public void MoveDecoratorMovesTheElementOnlyWhenItsScreenShowsOrHides()
     {
         Host.Reset();

@@ -18,6 +18,7 @@ public class ItemStoreTests
         Host.Reset();
         InAppPurchaseAndroidAdapter adapter = null;
         MenuController screen = null;
+        ItemStore itemStore = null;
         RestoreDecorator.ItemInfo[] twoItems = { Configured(Item.ItemType.suit, "suit_red"), Configured(Item.ItemType.speargun, "speargun_gold") };
         RestoreDecorator.ItemInfo[] configured = twoItems;
         Host.Scene("MenuScene", () =>
@@ -25,7 +26,7 @@ public class ItemStoreTests
             GameObject store = new GameObject("ItemStore");
             adapter = store.AddComponent<InAppPurchaseAndroidAdapter>();
             RestoreDecorator restore = new GameObject("Restore").AddComponent<RestoreDecorator>();
-            Host.Set(restore, "itemStore", store.AddComponent<ItemStore>());
+            Host.Set(restore, "itemStore", itemStore = store.AddComponent<ItemStore>());
             Host.Set(restore, "items", configured);
             screen = new GameObject("Screen").AddComponent<AreYouReady>();
             screen.preDecorator = restore;
@@ -56,6 +57,10 @@ public class ItemStoreTests
         Host.Step();
         Assert.Equal(0, PlayerPrefs.GetInt(Constants.ITEMS + "speargun_gold", -1));
         Assert.False(PlayerPrefs.HasKey(Constants.ITEMS + "suit_red"));
+        // However many items and runs, the screen listens to the store once.
+        screen.show = true;
+        var listeners = (System.Delegate)typeof(ItemStore).GetField("onSuccessPurchase", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(itemStore);
+        Assert.Single(listeners.GetInvocationList());
     }
 
     [Fact]

@@ -107,5 +107,9 @@ public class LeaderboardTests
         screen.show = true;
         Assert.True(publisher.IsPublished("global"));
         Assert.Equal(3, ((LocalLeaderboard)Leaderboard.Instance[0]).results["Lagoon"].count);
+        // A second showing after the successful post listens to the publisher once.
+        screen.show = true;
+        var listeners = (System.Delegate)typeof(Publisher).GetField("onPosted", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(publisher);
+        Assert.Single(listeners.GetInvocationList());
     }
 }
