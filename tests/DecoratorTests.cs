@@ -108,11 +108,7 @@ public class DecoratorTests
             a = new GameObject("A").AddComponent<ElementPath>();
             end = new GameObject("End").AddComponent<ElementPath>();
             a.pathNode = new[] { end.gameObject };
-            GameObject element = new GameObject("Element");
-            driver = element.AddComponent<GODriver>();
-            driver.move = element.AddComponent<LinearInterp>();
-            driver.rot = element.AddComponent<LinearInterp>();
-            driver.target = element.transform;
+            driver = Driver();
             driver.node = a;
         });
         Host.Start("Level");
@@ -140,11 +136,7 @@ public class DecoratorTests
             c = new GameObject("C").AddComponent<ElementPath>();
             a.pathNode = new[] { b.gameObject, c.gameObject };
             b.pathNode = c.pathNode = new[] { a.gameObject };
-            GameObject element = new GameObject("Element");
-            driver = element.AddComponent<GODriver>();
-            driver.move = element.AddComponent<LinearInterp>();
-            driver.rot = element.AddComponent<LinearInterp>();
-            driver.target = element.transform;
+            driver = Driver();
             other = new GameObject("Other").AddComponent<ChoosingController>();
             screen = new GameObject("Screen").AddComponent<HUDController>();
             PreMoveDecorator preMove = screen.gameObject.AddComponent<PreMoveDecorator>();
@@ -195,5 +187,16 @@ public class DecoratorTests
             screen.show = true;
             Assert.Same(b, driver.node);
         }
+    }
+
+    /// <summary>An element with its driver, moved and turned by linear interpolators.</summary>
+    static GODriver Driver()
+    {
+        GameObject element = new GameObject("Element");
+        GODriver driver = element.AddComponent<GODriver>();
+        driver.move = element.AddComponent<LinearInterp>();
+        driver.rot = element.AddComponent<LinearInterp>();
+        driver.target = element.transform;
+        return driver;
     }
 }
