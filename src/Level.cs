@@ -33,7 +33,7 @@ public partial class Level : MonoBehaviour
     /// Resume loads the saved resumable level and any other param loads nextLevel. The chosen level
     /// also passes through resumeLevel, which sets the language.
     /// </summary>
-    public Param param { set { Load(resumeLevel = value.ToString().Equate(Param.Resume.ToString()) ? Resumeble.resumeble : nextLevel); } }
+    public Param param { set { Load(resumeLevel = value.ToString().Equals(Param.Resume.ToString()) ? Resumeble.resumeble : nextLevel); } }
 
     public void Load(Type type)
     {
@@ -59,7 +59,7 @@ public partial class Level : MonoBehaviour
     /// <summary>
     /// Dino selects Portuguese; every other level selects English.
     /// </summary>
-    public Type resumeLevel { set { Localization.Language = (value).ToString().Equate(Type.Dino.ToString()) ? Language.Type.portuguese : Language.Type.english; } }
+    public Type resumeLevel { set { Localization.Language = value.ToString().Equals(Type.Dino.ToString()) ? Language.Type.portuguese : Language.Type.english; } }
 
     private void Awake()
     {
