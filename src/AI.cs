@@ -150,8 +150,8 @@ public abstract class FishMovementStrategy
 
         timer = rallyPoint.gameObject.AddComponent<Timer>();
         // Random delay of (0.5 + 0.5 * r) * 0.5 with r in [0, 1], so 0.25 to 0.5 seconds; r = 0.5
-        // gives 0.375. Only the z component is used.
-        timer.MaxTime = new UnityEngine.Vector3(-1, -1, (float)(0.5 + 0.5 * UnityEngine.Random.value) * 0.5f).z;
+        // gives 0.375.
+        timer.MaxTime = (0.5f + 0.5f * UnityEngine.Random.value) * 0.5f;
         Cout.println(timer.MaxTime);
         // Assigned rather than added, so it replaces any completion handler already on this timer.
         timer.TimerComplete = OnDelayEnded;

@@ -176,16 +176,14 @@ public partial class Connector : MonoBehaviour
 
     void OnMatchFindFailed(string error)
     {
-        string _msg =" Game Center FindMatch Request Failed ! " + error;
-        Debug.LogError(_msg);
+        Debug.LogError(" Game Center FindMatch Request Failed ! " + error);
         ReportSearchError(ConnectionError.SearchError);
         Unsubscribe();
     }
 
     void OnMatchmakerCancelled()
     {
-        string _msg ="Game Center FindMatch Request Cencelled !" ;
-        Debug.LogWarning(_msg);
+        Debug.LogWarning("Game Center FindMatch Request Cencelled !");
 		GameCenterManager._current.CancelMatchmakerRequest();
         ReportSearchError(ConnectionError.SearchError);
 
@@ -195,8 +193,7 @@ public partial class Connector : MonoBehaviour
     void OnMatchmakerFinish()
     {
 
-        string _msg ="Game Center FindMatch Request Finished !";
-        Debug.LogWarning(_msg);
+        Debug.LogWarning("Game Center FindMatch Request Finished !");
         // Found-match is removed first and Unsubscribe then removes it again; removing it twice is
         // harmless.
         GameCenterManager._current.MatchmakerFoundMatchEvent -= OnMatchmakerFoundMatch;

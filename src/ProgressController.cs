@@ -12,7 +12,7 @@ public class ProgressController : MonoBehaviour
     public void UpdatePath(LocationInfo locationInfo)
     {
         // The stored TIME value is used as a progress budget and spent on each path in order.
-        int level = (int)PlayerProgress.current.GetCurrentLevelData(Statistic.Instance.currentLevel)[PlayerProgress.TIME];
+        int level = PlayerProgress.current.GetCurrentLevelData(Statistic.Instance.currentLevel)[PlayerProgress.TIME];
         for (int i = 0; i < locationInfo.count; i++)
         {
             var path = pathToLocation[i];
@@ -29,7 +29,6 @@ public class ProgressController : MonoBehaviour
                 level = 0;
             }
         }
-        return;
     }
 
     //set state for every point in path

@@ -241,11 +241,7 @@ public class Syncer : MonoBehaviour
         }
 
         // A fresh lookup, so it relies on the pawn having been created just above.
-        GameObject.FindGameObjectWithTag(Tags.NetworkPlayer).transform.position = new Vector3(
-            _pos.x,
-            _pos.y,
-            _pos.z
-        );
+        GameObject.FindGameObjectWithTag(Tags.NetworkPlayer).transform.position = _pos;
     }
     
     [RPC]

@@ -80,8 +80,7 @@ public class SynchronizeDecorator : Decorator
     {
         // Only the global board advances the queue after a post, and at most one result is taken
         // per post.
-        System.Collections.Generic.List<Leaderboard> langs = Leaderboard.Instance;
-        foreach (var lbc in langs)
+        foreach (var lbc in Leaderboard.Instance)
         {
             if (lbc.gameObject.name == "global" && !Statistic.Instance.jumpUpdate)
             {

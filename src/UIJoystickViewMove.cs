@@ -17,12 +17,12 @@ public class UIJoystickViewMove : UIJoystickView
     private void FixedUpdate()
     {
     }
-    public override void UpdateLocation(UnityEngine.Vector3 point)
+    public override void UpdateLocation(Vector3 point)
     {
         // hideBackground hides the background; false leaves it shown.
         background.gameObject.SetActive(!hideBackground);
         // The background moves to the given point in local space.
-        background.mTrans.transform.localPosition = point;
+        background.mTrans.localPosition = point;
     }
 
     public override void UpdateStickLocation(Vector3 vector)
