@@ -12,21 +12,21 @@ public class ProgressController : MonoBehaviour
     public void UpdatePath(LocationInfo locationInfo)
     {
         // The stored TIME value is used as a progress budget and spent on each path in order.
-        int level = PlayerProgress.current.GetCurrentLevelData(Statistic.Instance.currentLevel)[PlayerProgress.TIME];
+        int progress = PlayerProgress.current.GetCurrentLevelData(Statistic.Instance.currentLevel)[PlayerProgress.TIME];
         for (int i = 0; i < locationInfo.count; i++)
         {
             var path = pathToLocation[i];
             // A fully paid path lights every point, then the remainder moves on to the next path.
-            if (level >= locationInfo.actives[i])
+            if (progress >= locationInfo.actives[i])
             {
-                level = level - locationInfo.actives[i];
-                SetStateToAll(path, 0);
+                progress = progress - locationInfo.actives[i];
+                SetStateToAll(path, UIIndicator.STATE_ENABLE);
             }
             else
             {
-                // Partial progress, e.g. level 3 of active 6, gives 0.5 and later paths get zero.
-                ActiveSome(path, (float)level / locationInfo.actives[i]);
-                level = 0;
+                // Partial progress, e.g. progress 3 of active 6, gives 0.5 and later paths get zero.
+                ActiveSome(path, (float)progress / locationInfo.actives[i]);
+                progress = 0;
             }
         }
     }
