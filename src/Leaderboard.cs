@@ -6,7 +6,7 @@ using System.Collections.Generic;
 public abstract class Leaderboard : CreatableSingleton
 {
     public const string BEST_TIME = "BestTime";
-    public const string PUBLISHED_KEY = "Published";
+    public const string PUBLISHED_KEY = Statistic.PUBLISHED;
 
     public static List<Leaderboard> Instance = new List<Leaderboard>();
 
